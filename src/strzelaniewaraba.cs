@@ -5,10 +5,10 @@ public class strzelaniewaraba : MonoBehaviour
     public AudioSource strzal;
     public GameObject arabb;
     public GameObject arab;
-    public static bool hasBeenShot;
+    public static bool juz;
     void Start()
     {
-        hasBeenShot = false;       
+        juz = false;       
     }
 
     /// <summary>
@@ -16,10 +16,10 @@ public class strzelaniewaraba : MonoBehaviour
     /// </summary>
     private void OnMouseUpAsButton()
     {
-        if(RouletteGame.istereg == true && hasBeenShot == false)
+        if(RouletteGame.istereg == true && juz == false)
         {
             arabb.GetComponent<Animator>().Play("upadek");
-            hasBeenShot = true;
+            juz = true;
             strzal.Play();
             arab.GetComponent<Animator>().Play("death");
         }

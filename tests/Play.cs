@@ -1,0 +1,67 @@
+// Test helper: starts the game afresh at a build index, as the start does (script statics back to
+// their first values, a fresh save folder), and plays it with the start's own commands at ten
+// times real speed, keeping what the screen printed.
+using System;
+using System.IO;
+using System.Reflection;
+using TMPro;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public sealed class Play : IDisposable
+{
+    public readonly string Folder = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+    readonly StringWriter screen = new StringWriter();
+    readonly Session session;
+
+    public Play(int buildIndex, float savedAct = -1, string settings = null)
+    {
+        Directory.CreateDirectory(Folder);
+        Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", Folder);
+        if (savedAct >= 0)
+            File.WriteAllText(Path.Combine(Folder, "zapis_gry.json"), "{\"Akt\": " + savedAct + "}");
+        if (settings != null)
+            File.WriteAllText(Path.Combine(Folder, "ustawienia.json"), settings);
+        foreach (Type type in typeof(MainMenu).Assembly.GetTypes())
+        {
+            foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                if (!f.IsLiteral && !f.IsInitOnly)
+                    f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+            type.TypeInitializer?.Invoke(null, null);
+        }
+        Time.timeScale = 1f;
+        Engine.Quit = false;
+        Engine.Errors.Clear();
+        Engine.Output = screen;
+        session = new Session(buildIndex) { Speed = 10f };
+    }
+
+    public void Run(params string[] lines)
+    {
+        foreach (string line in lines)
+            session.Run(line);
+    }
+
+    /// <summary>Plays until the condition holds, at most cap game seconds.</summary>
+    public void Until(Func<bool> condition, float cap = 60f)
+    {
+        for (float t = 0; !condition(); t += session.Frame())
+            Assert.True(t < cap, "timed out; the screen showed:\n" + Screen);
+    }
+
+    public string Screen => screen.ToString();
+    public bool Saw(string line) => Screen.Contains(line + Environment.NewLine);
+    public static GameObject Obj(string name) => Scenes.Find(name);
+    public static bool Shown(string name) => Obj(name).activeSelf;
+    public static string Text(string name) => Obj(name).GetComponent<TMP_Text>().text;
+    public static int Scene => UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex;
+    public string Saved(string file) => File.ReadAllText(Path.Combine(Folder, file));
+
+    public void Dispose()
+    {
+        Assert.Empty(Engine.Errors);
+        Directory.Delete(Folder, true);
+    }
+}
