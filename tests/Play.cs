@@ -44,11 +44,13 @@ public sealed class Play : IDisposable
             session.Run(line);
     }
 
-    /// <summary>Plays until the condition holds, at most cap game seconds.</summary>
-    public void Until(Func<bool> condition, float cap = 60f)
+    /// <summary>Plays until the condition holds, at most cap game seconds; returns the seconds played.</summary>
+    public float Until(Func<bool> condition, float cap = 60f)
     {
-        for (float t = 0; !condition(); t += session.Frame())
+        float t = 0;
+        for (; !condition(); t += session.Frame())
             Assert.True(t < cap, "timed out; the screen showed:\n" + Screen);
+        return t;
     }
 
     public string Screen => screen.ToString();
