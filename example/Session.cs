@@ -23,14 +23,15 @@ public class Session
         Engine.Load(buildIndex);
     }
 
-    /// <summary>Runs one frame, about 1/60 s after the last; returns the seconds that passed.</summary>
+    /// <summary>Runs one frame, about 1/60 s after the last; returns the seconds that passed, at most a
+    /// third of a second, as Unity's maximum frame time.</summary>
     public float Frame()
     {
         double wait = last + 1.0 / 60 - clock.Elapsed.TotalSeconds;
         if (wait > 0)
             Thread.Sleep(TimeSpan.FromSeconds(wait));
         double now = clock.Elapsed.TotalSeconds;
-        float passed = (float)Math.Min(now - last, 0.1) * Speed;
+        float passed = (float)Math.Min((now - last) * Speed, 1 / 3.0);
         last = now;
         Engine.Frame(passed);
         return passed;

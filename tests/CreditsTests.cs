@@ -6,14 +6,13 @@ public class CreditsTests
     public void CreditsRunTheirTimelineBackToTheMenu()
     {
         using var play = new Play(4);
-        float at = 0;
-        float When(System.Func<bool> shown) => at += play.Until(shown, 100);
-        // A frame runs up to a second of game time at the tests' speed.
-        Assert.InRange(When(() => play.Saw("sound muzyka plays")), 0.95f, 2.1f);
-        Assert.InRange(When(() => Play.Shown("tekst")), 2.95f, 4.1f);
-        Assert.InRange(When(() => Play.Shown("creditsy")), 18.45f, 19.6f);
-        Assert.InRange(When(() => Play.Shown("koniec")), 76.95f, 78.1f);
-        Assert.InRange(When(() => Play.Scene == 0), 83.45f, 84.6f);
+        // Each wait ends on the first frame past it, up to a third of a second late at the tests' speed.
+        void After(float seconds, System.Func<bool> shown) => Assert.InRange(play.Until(shown, 100), seconds - 0.05f, seconds + 0.7f);
+        After(1f, () => play.Saw("sound muzyka plays"));
+        After(2f, () => Play.Shown("tekst"));
+        After(15.5f, () => Play.Shown("creditsy"));
+        After(58.5f, () => Play.Shown("koniec"));
+        After(6.5f, () => Play.Scene == 0);
     }
 
     [Fact]

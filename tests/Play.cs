@@ -2,6 +2,7 @@
 // their first values, a fresh save folder), and plays it with the start's own commands at ten
 // times real speed, keeping what the screen printed.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using TMPro;
@@ -16,6 +17,17 @@ public sealed class Play : IDisposable
     readonly StringWriter screen = new StringWriter();
     readonly Session session;
 
+    /// <summary>The scripts' static fields as the game starts, taken before the first test plays.</summary>
+    static readonly List<(FieldInfo, object)> FirstStatics = new List<(FieldInfo, object)>();
+
+    static Play()
+    {
+        foreach (Type type in typeof(MainMenu).Assembly.GetTypes())
+            foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                if (!f.IsLiteral && !f.IsInitOnly)
+                    FirstStatics.Add((f, f.GetValue(null)));
+    }
+
     public Play(int buildIndex, float savedAct = -1, string settings = null)
     {
         Directory.CreateDirectory(Folder);
@@ -24,13 +36,8 @@ public sealed class Play : IDisposable
             File.WriteAllText(Path.Combine(Folder, "zapis_gry.json"), "{\"Akt\": " + savedAct + "}");
         if (settings != null)
             File.WriteAllText(Path.Combine(Folder, "ustawienia.json"), settings);
-        foreach (Type type in typeof(MainMenu).Assembly.GetTypes())
-        {
-            foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-                if (!f.IsLiteral && !f.IsInitOnly)
-                    f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-            type.TypeInitializer?.Invoke(null, null);
-        }
+        foreach (var (field, value) in FirstStatics)
+            field.SetValue(null, value);
         Time.timeScale = 1f;
         Engine.Quit = false;
         Engine.Errors.Clear();
