@@ -66,6 +66,10 @@ public sealed class Play : IDisposable
     public static bool Shown(string name) => Obj(name).activeSelf;
     public static string Text(string name) => Obj(name).GetComponent<TMP_Text>().text;
     public static int Scene => UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex;
+    public static T Script<T>() where T : Component => Obj(typeof(T).Name).GetComponent<T>();
+    public static object Field(object script, string name) => Member(script, name).GetValue(script);
+    public static void SetField(object script, string name, object value) => Member(script, name).SetValue(script, value);
+    static FieldInfo Member(object script, string name) => script.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
     public string Saved(string file) => File.ReadAllText(Path.Combine(Folder, file));
 
     public void Dispose()
