@@ -2890,6 +2890,7 @@ public class RouletteDuel : MonoBehaviour
     /// </summary>
     IEnumerator zabicie_araba_smierc ()
     {
+        umarlII = true;
         panell.SetActive(true);
         yield return new WaitForSeconds(1);
         grcz.SetActive(true);
