@@ -61,7 +61,8 @@ public class ActOneTests
         Assert.Equal(2f, Owed);
         Assert.False(Play.Shown("piorun3"));
         Assert.Equal(2f, (float)Play.Field(Game, "naboj"));
-        Assert.True(play.Saw("discord: W Akcie I / Pieniądze: " + RouletteGame.pieniadze + "$ [akt1]"));
+        Assert.Equal("discord: W Akcie I / Pieniądze: " + RouletteGame.pieniadze + "$ [akt1]", play.Last("discord"));
+        Assert.False(RouletteGame.ShouldUpdate);
     }
 
     [Fact]
@@ -72,7 +73,7 @@ public class ActOneTests
         Shoot(play, "wsiebie", 3, 3);
         Assert.True(Play.Shown("smierc"));
         play.Until(() => Play.Shown("deathscreen"), 3);
-        Assert.True(play.Saw("discord: W Akcie I / Zgon [smierc]"));
+        Assert.Equal("discord: W Akcie I / Zgon [smierc]", play.Last("discord"));
         Assert.False(RouletteGame.umarlI);
         play.Run("key Escape");
         Assert.False(Play.Shown("menu"));
@@ -142,11 +143,13 @@ public class ActOneTests
         }
         Assert.True(Play.Shown("pradzenie") && !Play.Shown("dialogbox"));
         Assert.InRange(play.Until(() => Play.Shown("deathscreen"), 6), 3.95f, 4.7f);
+        Assert.StartsWith("discord: W Akcie I / Pieniądze: 1", play.Last("discord"));
         play.Run("click RouletteGame.restart");
         Assert.Equal(0f, RouletteGame.pieniadze);
         play.Until(() => Play.Shown("wybor"), 8);
         Assert.Equal((3f, 1f), (Owed, (float)Play.Field(Game, "naboj")));
-        Assert.True(play.Saw("discord: W Akcie I / Pieniądze: 0$ [akt1]"));
+        Assert.Equal("discord: W Akcie I / Pieniądze: 0$ [akt1]", play.Last("discord"));
+        Assert.False(RouletteGame.odrodzenieI);
         play.Run("click RouletteGame.menu", "wait 0.1");
         Assert.Equal(0, Play.Scene);
     }

@@ -102,9 +102,11 @@ public class ActTwoTests
         Assert.Equal("Wiedziałem że jesteś beznadziejny...", (string)Play.Field(Duel, "fullText"));
         play.Run("key Space");
         play.Until(() => Play.Shown("deathscreen"), 5);
-        Assert.True(play.Saw("discord: W Akcie II / Zgon [smierc]"));
+        Assert.Equal("discord: W Akcie II / Zgon [smierc]", play.Last("discord"));
         play.Run("click RouletteDuel.restart");
-        play.Until(() => play.Saw("discord: W Akcie II [akt2]") && Play.Shown("rewolwer"), 3);
+        play.Until(() => Play.Shown("rewolwer"), 3);
+        Assert.Equal("discord: W Akcie II [akt2]", play.Last("discord"));
+        Assert.False(RouletteDuel.umarlII || RouletteDuel.odrodzenieII);
         Assert.False(Play.Shown("deathscreen"));
         play.Until(() => RouletteDuel.dialogon, 8);
         Assert.Contains(Step, new[] { 10f, 20f });

@@ -11,8 +11,8 @@ public class MainMenuTests
     public void MenuShowsTheSaveLabelThenHidesTheIntro(float act, string label)
     {
         using var play = new Play(0, act);
-        play.Run("wait 1");
-        Assert.Equal(label, Play.Text("akt_text"));
+        play.Run("wait 1", "show");
+        Assert.True(play.Saw("  akt_text: \"" + label + "\""));
         Assert.True(play.Saw("kamera plays menu1"));
         Assert.Equal(CursorLockMode.None, Cursor.lockState);
         play.Until(() => !Play.Shown("panel"));

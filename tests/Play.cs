@@ -62,6 +62,8 @@ public sealed class Play : IDisposable
 
     public string Screen => screen.ToString();
     public bool Saw(string line) => Screen.Contains(line + Environment.NewLine);
+    /// <summary>The last line the screen printed that starts so.</summary>
+    public string Last(string start) => Array.FindLast(Screen.Split(Environment.NewLine), l => l.StartsWith(start));
     public static GameObject Obj(string name) => Scenes.Find(name);
     public static bool Shown(string name) => Obj(name).activeSelf;
     public static string Text(string name) => Obj(name).GetComponent<TMP_Text>().text;

@@ -1,7 +1,7 @@
 // Stand-in for TextMeshPro, not the package: text components that keep their text, and a dropdown
 // whose onValueChanged (wired by the scene, as the inspector does) runs when the value changes.
-using System;
 using UnityEngine;
+using UnityEngine.UI;
 
 namespace TMPro
 {
@@ -14,22 +14,9 @@ namespace TMPro
 
     public class TextMeshProUGUI : TMP_Text { }
 
-    public class TMP_Dropdown : Component
+    public class TMP_Dropdown : ValueControl<int>
     {
-        int current;
-        public Action onValueChanged;
-
-        public int value
-        {
-            get => current;
-            set
-            {
-                if (current == value)
-                    return;
-                current = value;
-                onValueChanged?.Invoke();
-            }
-        }
+        public int value { get => current; set => Change(value); }
 
         public override string ToString() => "option " + current;
     }

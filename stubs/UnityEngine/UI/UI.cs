@@ -1,6 +1,7 @@
 // Stand-in for Unity's UI components, not Unity itself: Image, and Slider and Toggle, whose
 // onValueChanged (wired by the scene, as the inspector does) runs when the value changes.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine.UI
 {
@@ -12,43 +13,32 @@ namespace UnityEngine.UI
         public override string ToString() => FormattableString.Invariant($"image {sprite} alpha {color.a:0.00}").Replace("  ", " ");
     }
 
-    public class Slider : Component
+    /// <summary>The value that Slider, Toggle and TMP_Dropdown keep, and its onValueChanged.</summary>
+    public class ValueControl<T> : Component
     {
-        float current;
+        protected T current;
         public Action onValueChanged;
 
-        public float value
+        protected void Change(T value)
         {
-            get => current;
-            set
-            {
-                if (current == value)
-                    return;
-                current = value;
-                onValueChanged?.Invoke();
-            }
+            if (EqualityComparer<T>.Default.Equals(current, value))
+                return;
+            current = value;
+            onValueChanged?.Invoke();
         }
+    }
+
+    public class Slider : ValueControl<float>
+    {
+        public float value { get => current; set => Change(value); }
 
         public override string ToString() => FormattableString.Invariant($"value {current}");
     }
 
-    public class Toggle : Component
+    public class Toggle : ValueControl<bool>
     {
-        bool on;
-        public Action onValueChanged;
+        public bool isOn { get => current; set => Change(value); }
 
-        public bool isOn
-        {
-            get => on;
-            set
-            {
-                if (on == value)
-                    return;
-                on = value;
-                onValueChanged?.Invoke();
-            }
-        }
-
-        public override string ToString() => on ? "on" : "off";
+        public override string ToString() => current ? "on" : "off";
     }
 }
