@@ -143,7 +143,8 @@ public class ActOneTests
         }
         Assert.True(Play.Shown("pradzenie") && !Play.Shown("dialogbox"));
         Assert.InRange(play.Until(() => Play.Shown("deathscreen"), 6), 3.95f, 4.7f);
-        Assert.StartsWith("discord: W Akcie I / Pieniądze: 1", play.Last("discord"));
+        Assert.Equal("discord: W Akcie I / Pieniądze: " + RouletteGame.pieniadze + "$ [akt1]", play.Last("discord"));
+        Assert.InRange(RouletteGame.pieniadze, 10000f, 22999f);
         play.Run("click RouletteGame.restart");
         Assert.Equal(0f, RouletteGame.pieniadze);
         play.Until(() => Play.Shown("wybor"), 8);
