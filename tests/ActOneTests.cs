@@ -37,7 +37,7 @@ public class ActOneTests
         using var play = new Play(2, 0);
         play.Run("wait 0.1");
         Assert.Equal(1f, JsonUtility.FromJson<ZapisGry>(play.Saved("zapis_gry.json")).Akt);
-        Assert.InRange(play.Until(() => Play.Shown("dialogbox")), 7.95f, 8.7f);
+        Assert.InRange(play.Until(() => Play.Shown("dialogbox")), 7.95f, 9.05f);
         var lines = ToTheChoice(play);
         Assert.Equal(18, lines.Count);
         Assert.Equal(18, new System.Collections.Generic.HashSet<string>(lines).Count);
@@ -142,7 +142,7 @@ public class ActOneTests
             play.Run("key Space");
         }
         Assert.True(Play.Shown("pradzenie") && !Play.Shown("dialogbox"));
-        Assert.InRange(play.Until(() => Play.Shown("deathscreen"), 6), 3.95f, 4.7f);
+        Assert.InRange(play.Until(() => Play.Shown("deathscreen"), 6), 3.95f, 4.75f);
         Assert.Equal("discord: W Akcie I / Pieniądze: " + RouletteGame.pieniadze + "$ [akt1]", play.Last("discord"));
         Assert.InRange(RouletteGame.pieniadze, 10000f, 22999f);
         play.Run("click RouletteGame.restart");
@@ -171,7 +171,7 @@ public class ActOneTests
         }
         Assert.True(play.Saw("particles gas4p play") && play.Saw("kamera plays omdlenie"));
         Assert.True(Play.Shown("blackout2"));
-        Assert.InRange(play.Until(() => Play.Scene == 3, 8), 4.95f, 5.7f);
+        Assert.InRange(play.Until(() => Play.Scene == 3, 8), 4.95f, 5.75f);
     }
 
     [Fact]

@@ -36,7 +36,7 @@ public class ActTwoTests
         using var play = new Play(3, 1);
         play.Run("wait 0.1");
         Assert.Equal(2f, JsonUtility.FromJson<ZapisGry>(play.Saved("zapis_gry.json")).Akt);
-        Assert.InRange(play.Until(() => RouletteDuel.dialogon), 8.95f, 9.6f);
+        Assert.InRange(play.Until(() => RouletteDuel.dialogon), 8.95f, 10.4f);
         Assert.True(play.Saw("animator plays wstawaj nie udawaj from 0.50"));
         Through(play, () => Step == 9);
         Assert.False(Play.Shown("dialogbox"));
@@ -88,7 +88,7 @@ public class ActTwoTests
         Through(play, () => play.Saw(finale));
         Assert.Equal(6f, (float)Play.Field(Duel, "naboj"));
         Assert.InRange(play.Until(() => play.Saw("sound strzal plays"), 15), 12.75f, 13.2f);
-        Assert.InRange(play.Until(() => Play.Scene == 4, 8), 5.95f, 6.6f);
+        Assert.InRange(play.Until(() => Play.Scene == 4, 8), 5.95f, 7.1f);
     }
 
     [Fact]

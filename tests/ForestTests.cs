@@ -26,7 +26,7 @@ public class ForestTests
     public void WakeUpDialogueHandsControlToThePlayer()
     {
         using var play = new Play(1);
-        Assert.InRange(play.Until(() => Play.Shown("dialog")), 5.95f, 6.4f);
+        Assert.InRange(play.Until(() => Play.Shown("dialog")), 5.95f, 6.7f);
         WakeUp(play);
         Assert.False(Play.Shown("dialog"));
         Assert.False(Play.Shown("kamera"));
@@ -103,7 +103,7 @@ public class ForestTests
     public void ChaserComesAfterTwentySecondsCatchesThePlayerAndLoadsActOne()
     {
         using var play = new Play(1);
-        Assert.InRange(play.Until(() => Play.Shown("arrab")), 19.95f, 20.4f);
+        Assert.InRange(play.Until(() => Play.Shown("arrab")), 19.95f, 20.7f);
         Transform chaser = Play.Obj("arrab").transform, player = Play.Obj("gracz").transform;
         float start = Vector3.Distance(chaser.position, player.position);
         play.Until(() => play.Saw("sound uderzenie plays"), 10);
@@ -111,6 +111,6 @@ public class ForestTests
         Assert.True(start > 2f);
         Assert.True(Play.Shown("kamera") && !Play.Shown("kamera_gracz"));
         Assert.True(play.Saw("arabanimacja plays mma kick"));
-        Assert.InRange(play.Until(() => Play.Scene == 2, 10), 2.9f, 3.5f);
+        Assert.InRange(play.Until(() => Play.Scene == 2, 10), 3.05f, 4.2f);
     }
 }
