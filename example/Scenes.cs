@@ -1,8 +1,9 @@
 // The scene table, in place of the game's scenes: for each build index, the objects that carry the
-// scripts, with the tag, position and hidden state that the scripts rely on. Every other scene thing
+// scripts, with the tag, position, parent and hidden state that the scripts rely on. Every other scene thing
 // that a script's field holds gets an object named after the field, one per name in a scene, so the
-// scripts that name the same field share it; each object carries an Animator and the component that
-// the field needs. Sprites are blank placeholders named after their field.
+// scripts that name the same field share it; a field that names another script's scene thing
+// otherwise is joined to that object. Each object carries an Animator and the component that the
+// field needs. Sprites are blank placeholders named after their field.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -28,6 +29,7 @@ public static class Scenes
         ustawienia settings = Put<ustawienia>();
         Put<discordManager>();
         Put<fpscounter>("framespersecond");
+        Join(settings, "menu", "menu_glowne");
         WireAll();
         Control<Slider>("volumeslider").value = 1f;
         Control<Slider>("camerafov").value = 60f;
@@ -39,7 +41,7 @@ public static class Scenes
         Control<TMP_Dropdown>("rozdzielczosc").onValueChanged = settings.ApplyResolution;
         Control<Toggle>("fullscreen").onValueChanged = settings.Fullscreen;
         Control<Toggle>("fps").onValueChanged = settings.ApplyFpsVisibility;
-        Hide("wczytywanie", "minius", "ostrzezenie", "menu", "Ustawienia", "framespersecond");
+        Hide("wczytywanie", "minius", "ostrzezenie", "Ustawienia", "framespersecond");
     }
 
     static void ForestScene()
@@ -52,11 +54,12 @@ public static class Scenes
         chodzenie player = Put<chodzenie>("gracz");
         player.gameObject.tag = "Player";
         player.gameObject.AddComponent<CharacterController>();
+        Obj("playerCamera").transform.parent = player.transform;
         Obj("playerCamera").transform.position = new Vector3(0f, 1.6f, 0f);
         latarka flashlight = Put<latarka>();
         flashlight.goFollow = Obj("playerCamera");
         flashlight.transform.position = new Vector3(0.3f, 1.4f, 0.3f);
-        Put<arab>("arrab");
+        Join(Put<arab>("arrab"), "kamera_gracz", "playerCamera");
         arabpodązanie chase = Put<arabpodązanie>("arrab");
         chase.arab = chase.gameObject.AddComponent<NavMeshAgent>();
         chase.gracz = player.transform;
@@ -69,26 +72,26 @@ public static class Scenes
     static void ActOneScene()
     {
         Put<RouletteGame>();
-        Put<menupauzy2>();
+        Join(Put<menupauzy2>(), "menugry", "wybor");
         Put<discordManager>();
         Put<strzelaniewaraba>("arab");
         Obj("collidere").AddComponent<Rigidbody>();
         WireAll();
         Hide("dialogbox", "menustrzelania", "statystyki", "magazyn", "wybor", "piorun1", "piorun2", "piorun3", "okejka",
             "blackout2", "wczytywanie", "akt", "deathscreen", "dialogdwa", "smierc", "pradzenie", "pistolet",
-            "loadingObject", "menu", "menu2", "menugry");
+            "loadingObject", "menu", "menu2");
     }
 
     static void ActTwoScene()
     {
         Put<RouletteDuel>();
-        Put<menupauzy3>();
+        Join(Put<menupauzy3>(), "menustrzelania", "Ui");
         Put<discordManager>();
         Obj("rigidbodyrewolwer").AddComponent<Rigidbody>();
         Obj("rigidbodyrewolwer2").AddComponent<Rigidbody>();
         WireAll();
         Hide("gracz2", "dialogbox", "grcz", "panell", "deathscreen", "krew", "akt", "Ui", "telefon", "rewolwer",
-            "loadingObject", "menu", "menu2", "menustrzelania");
+            "loadingObject", "menu", "menu2");
     }
 
     static void CreditsScene()
@@ -138,6 +141,10 @@ public static class Scenes
         foreach (string name in names)
             Obj(name).SetActive(false);
     }
+
+    /// <summary>Fills a script's field with the scene thing that another script names otherwise.</summary>
+    static void Join(MonoBehaviour script, string field, string objectName) =>
+        script.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(script, Obj(objectName));
 
     static void WireAll()
     {

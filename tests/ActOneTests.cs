@@ -203,6 +203,10 @@ public class ActOneTests
         while (Play.Shown("dialogbox"))
             play.Run("key Space");
         play.Until(() => Play.Shown("wybor"), 15);
+        play.Run("key Escape");
+        Assert.False(Play.Shown("wybor"));
+        play.Run("key Escape");
+        Assert.True(Play.Shown("wybor"));
         play.Run("click RouletteGame.wsiebie", "key Escape");
         Assert.False(Play.Shown("menustrzelania"));
         play.Run("click menupauzy2.GoToMainMenu", "key Escape", "click menupauzy2.Continue");

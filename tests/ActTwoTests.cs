@@ -130,9 +130,9 @@ public class ActTwoTests
         Spin(play, 2);
         Through(play, () => Play.Shown("Ui"));
         play.Run("key Escape");
-        Assert.False(Play.Shown("menustrzelania"));
+        Assert.False(Play.Shown("Ui"));
         play.Run("click menupauzy3.GoToMainMenu", "key Escape", "click menupauzy3.Continue");
-        Assert.True(Play.Shown("menustrzelania") && !Play.Shown("menu"));
+        Assert.True(Play.Shown("Ui") && !Play.Shown("menu"));
         play.Run("key Escape", "click menupauzy3.powortdomenu", "wait 0.1");
         Assert.Equal(0, Play.Scene);
     }

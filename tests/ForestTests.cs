@@ -45,16 +45,20 @@ public class ForestTests
         Vector3 offset = light.position - camera.position;
         play.Run("hold Vertical=1 2");
         Assert.InRange(player.position.z, 5.9f, 7.1f);
+        Assert.Equal(0f, (camera.position - player.position - new Vector3(0f, 1.6f, 0f)).magnitude, 4);
+        Assert.Equal(0f, (light.position - camera.position - offset).magnitude, 4);
         play.Run("hold Vertical=1 LeftShift 1");
         Assert.InRange(player.position.z, 11.8f, 14.2f);
         Assert.Equal(0f, player.position.y);
         play.Run("hold \"Mouse X=1\" 0.5");
-        Assert.True((player.rotation * Vector3.forward).x > 0.01f);
-        Assert.Equal(Quaternion.identity, camera.rotation);
+        Vector3 facing = player.rotation * Vector3.forward;
+        Assert.True(facing.x > 0.01f);
+        Assert.Equal(0f, (camera.rotation * Vector3.forward - facing).magnitude, 4);
         play.Run("hold \"Mouse Y=1\" 8");
         Assert.Equal(0.7071f, (camera.rotation * Vector3.forward).y, 3);
+        Assert.Equal(0f, (player.rotation * Vector3.forward).y, 4);
         play.Run("wait 2");
-        Assert.Equal(offset, light.position - camera.position);
+        Assert.Equal(0f, (light.position - camera.position - offset).magnitude, 4);
         Assert.Equal(0.7071f, (light.rotation * Vector3.forward).y, 2);
     }
 
@@ -109,7 +113,7 @@ public class ForestTests
         play.Until(() => play.Saw("sound uderzenie plays"), 10);
         Assert.InRange(Vector3.Distance(chaser.position, player.position), 0f, 2f);
         Assert.True(start > 2f);
-        Assert.True(Play.Shown("kamera") && !Play.Shown("kamera_gracz"));
+        Assert.True(Play.Shown("kamera") && !Play.Shown("playerCamera"));
         Assert.True(play.Saw("arabanimacja plays mma kick"));
         Assert.InRange(play.Until(() => Play.Scene == 2, 10), 3.05f, 4.2f);
     }

@@ -1,6 +1,6 @@
-// Test helper: starts the game afresh at a build index, as the start does (script statics back to
-// their first values, a fresh save folder), and plays it with the start's own commands at ten
-// times real speed, keeping what the screen printed.
+// Test helper: starts the game afresh at a build index, as the start does (script statics and the
+// engine's settings back to their first values, a fresh save folder), and plays it with the start's
+// own commands at ten times real speed, keeping what the screen printed.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,12 +17,13 @@ public sealed class Play : IDisposable
     readonly StringWriter screen = new StringWriter();
     readonly Session session;
 
-    /// <summary>The scripts' static fields as the game starts, taken before the first test plays.</summary>
+    /// <summary>The static fields of the scripts and the engine's settings as the game starts, taken
+    /// before the first test plays.</summary>
     static readonly List<(FieldInfo, object)> FirstStatics = new List<(FieldInfo, object)>();
 
     static Play()
     {
-        foreach (Type type in typeof(MainMenu).Assembly.GetTypes())
+        foreach (Type type in new List<Type>(typeof(MainMenu).Assembly.GetTypes()) { typeof(QualitySettings), typeof(AudioListener) })
             foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
                 if (!f.IsLiteral && !f.IsInitOnly)
                     FirstStatics.Add((f, f.GetValue(null)));

@@ -17,12 +17,9 @@ public class SettingsTests
         Assert.True(Play.Shown("Ustawienia"));
         play.Run("set jakosctekstur 2", "set rozdzielczosc 5", "set fullscreen true", "set volumeslider 0.25",
             "set jakosccieni 2", "set antilesing 1", "set camerafov 90", "set fps true");
-        Assert.Equal(2, QualitySettings.globalTextureMipmapLimit);
-        Assert.True(play.Saw("resolution 800x600 windowed"));
+        foreach (string line in new[] { "texture mipmap limit 2", "resolution 800x600 windowed", "volume 0.25", "shadows Medium", "anti-aliasing 4" })
+            Assert.True(play.Saw(line), line);
         Assert.True(Screen.fullScreen);
-        Assert.Equal(0.25f, AudioListener.volume);
-        Assert.Equal(ShadowResolution.Medium, QualitySettings.shadowResolution);
-        Assert.Equal(4, QualitySettings.antiAliasing);
         Assert.Equal(90f, Play.Obj("kamera").GetComponent<Camera>().fieldOfView);
         Assert.True(Play.Shown("framespersecond"));
         var saved = JsonUtility.FromJson<UstawieniaGry>(play.Saved("ustawienia.json"));
@@ -35,16 +32,10 @@ public class SettingsTests
     [Fact]
     public void TheSavedFileIsLoadedAndAppliedOnStart()
     {
-        QualitySettings.globalTextureMipmapLimit = 0;
-        QualitySettings.antiAliasing = 8;
-        AudioListener.volume = 1f;
         using var play = new Play(0, settings: Saved);
         play.Run("wait 0.1");
-        Assert.Equal(1, QualitySettings.globalTextureMipmapLimit);
-        Assert.Equal(ShadowResolution.Medium, QualitySettings.shadowResolution);
-        Assert.Equal(0, QualitySettings.antiAliasing);
-        Assert.Equal(0.5f, AudioListener.volume);
-        Assert.True(play.Saw("resolution 1024x768 fullscreen"));
+        foreach (string line in new[] { "volume 0.5", "texture mipmap limit 1", "shadows Medium", "anti-aliasing 0", "resolution 1024x768 fullscreen" })
+            Assert.True(play.Saw(line), line);
         Assert.True(Play.Shown("framespersecond"));
         Assert.Equal(4, Play.Obj("rozdzielczosc").GetComponent<TMPro.TMP_Dropdown>().value);
         Assert.Equal(3, JsonUtility.FromJson<UstawieniaGry>(play.Saved("ustawienia.json")).antiAliasing);
@@ -63,12 +54,14 @@ public class SettingsTests
     public void ReturnPutsTheFovAndTheMenuBack()
     {
         using var play = new Play(0);
-        play.Run("wait 0.1", "set camerafov 100", "click ustawienia.OpenSettings", "click ustawienia.CloseSettings");
+        play.Run("wait 0.1", "click MainMenu.ustawienia1");
+        play.Until(() => Play.Shown("minius") && !Play.Shown("panel"));
+        play.Run("set camerafov 100", "click ustawienia.OpenSettings", "click ustawienia.CloseSettings");
         Assert.False(Play.Shown("Ustawienia"));
         Assert.True(Play.Shown("minius"));
         play.Run("click ustawienia.powrotdomenu");
         Assert.Equal(60f, Play.Obj("kamera").GetComponent<Camera>().fieldOfView);
-        play.Until(() => Play.Shown("menu") && !Play.Shown("panel"));
+        play.Until(() => Play.Shown("menu_glowne") && !Play.Shown("panel"));
         Assert.False(Play.Shown("minius"));
         Assert.True(play.Saw("kamera plays menu1"));
     }

@@ -1,6 +1,8 @@
 // Stand-in for Unity's Application, Screen, QualitySettings, AudioListener and JsonUtility, not
-// Unity itself: settings keep the value they are given, JSON goes through System.Text.Json.
+// Unity itself: settings keep the value they are given and print a line when it changes, JSON goes
+// through System.Text.Json.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Text.Json;
 
@@ -56,14 +58,31 @@ namespace UnityEngine
 
     public static class QualitySettings
     {
-        public static int globalTextureMipmapLimit;
-        public static ShadowResolution shadowResolution = ShadowResolution.VeryHigh;
-        public static int antiAliasing = 8;
+        static int mipmapLimit;
+        static ShadowResolution shadows = ShadowResolution.VeryHigh;
+        static int samples = 8;
+
+        public static int globalTextureMipmapLimit { get => mipmapLimit; set => Setting.Change(ref mipmapLimit, value, "texture mipmap limit "); }
+        public static ShadowResolution shadowResolution { get => shadows; set => Setting.Change(ref shadows, value, "shadows "); }
+        public static int antiAliasing { get => samples; set => Setting.Change(ref samples, value, "anti-aliasing "); }
     }
 
     public static class AudioListener
     {
-        public static float volume = 1f;
+        static float level = 1f;
+
+        public static float volume { get => level; set => Setting.Change(ref level, value, "volume "); }
+    }
+
+    static class Setting
+    {
+        /// <summary>Keeps the value, and prints the line with it when it differs from the one kept.</summary>
+        internal static void Change<T>(ref T kept, T value, string line)
+        {
+            if (!EqualityComparer<T>.Default.Equals(kept, value))
+                Engine.Print(line + FormattableString.Invariant($"{value}"));
+            kept = value;
+        }
     }
 
     public static class JsonUtility

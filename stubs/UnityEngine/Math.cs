@@ -1,5 +1,5 @@
 // Stand-in for Unity's math types, not Unity itself: Vector3, Quaternion (Euler in Unity's Z, X, Y
-// order, Slerp, products), Mathf, Random and Color, with the members the scripts call.
+// order, Slerp, Inverse, products), Mathf, Random and Color, with the members the scripts call.
 using System;
 
 namespace UnityEngine
@@ -54,6 +54,9 @@ namespace UnityEngine
         /// <summary>Rotates about z, then x, then y, as Unity does.</summary>
         public static Quaternion Euler(float x, float y, float z) => Axis(y, 0, 1, 0) * Axis(x, 1, 0, 0) * Axis(z, 0, 0, 1);
 
+        /// <summary>The opposite turn of a unit quaternion.</summary>
+        public static Quaternion Inverse(Quaternion q) => new Quaternion(-q.x, -q.y, -q.z, q.w);
+
         public static Quaternion operator *(Quaternion a, Quaternion b) => new Quaternion(
             a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
             a.w * b.y - a.x * b.z + a.y * b.w + a.z * b.x,
@@ -62,7 +65,7 @@ namespace UnityEngine
 
         public static Vector3 operator *(Quaternion q, Vector3 v)
         {
-            var p = q * new Quaternion(v.x, v.y, v.z, 0) * new Quaternion(-q.x, -q.y, -q.z, q.w);
+            var p = q * new Quaternion(v.x, v.y, v.z, 0) * Inverse(q);
             return new Vector3(p.x, p.y, p.z);
         }
 

@@ -1,5 +1,6 @@
 // Stand-in for Unity's object model, not Unity itself: Object, GameObject, Component, Transform and
-// MonoBehaviour with the members the scripts call, with no parent/child hierarchy.
+// MonoBehaviour with the members the scripts call. A Transform may have a parent that it moves and
+// turns with; there is no other hierarchy.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -99,11 +100,22 @@ namespace UnityEngine
 
     public class Transform : Component
     {
-        public Vector3 position;
-        public Quaternion rotation = Quaternion.identity;
+        /// <summary>The transform this one sits in, as the scene nests it, or null.</summary>
+        public Transform parent;
+        public Quaternion localRotation = Quaternion.identity;
+        Vector3 localPosition;
 
-        /// <summary>With no parent, the local rotation is the rotation.</summary>
-        public Quaternion localRotation { get => rotation; set => rotation = value; }
+        public Vector3 position
+        {
+            get => parent == null ? localPosition : parent.position + parent.rotation * localPosition;
+            set => localPosition = parent == null ? value : Quaternion.Inverse(parent.rotation) * (value - parent.position);
+        }
+
+        public Quaternion rotation
+        {
+            get => parent == null ? localRotation : parent.rotation * localRotation;
+            set => localRotation = parent == null ? value : Quaternion.Inverse(parent.rotation) * value;
+        }
 
         public Vector3 TransformDirection(Vector3 direction) => rotation * direction;
 
