@@ -36,16 +36,7 @@ namespace UnityEngine
     {
         static bool full = true;
 
-        public static bool fullScreen
-        {
-            get => full;
-            set
-            {
-                if (full != value)
-                    Engine.Print(value ? "fullscreen" : "windowed");
-                full = value;
-            }
-        }
+        public static bool fullScreen { get => full; set => Setting.Change(ref full, value, value ? "fullscreen" : "windowed"); }
 
         public static void SetResolution(int width, int height, bool fullscreen)
         {
@@ -62,25 +53,25 @@ namespace UnityEngine
         static ShadowResolution shadows = ShadowResolution.VeryHigh;
         static int samples = 8;
 
-        public static int globalTextureMipmapLimit { get => mipmapLimit; set => Setting.Change(ref mipmapLimit, value, "texture mipmap limit "); }
-        public static ShadowResolution shadowResolution { get => shadows; set => Setting.Change(ref shadows, value, "shadows "); }
-        public static int antiAliasing { get => samples; set => Setting.Change(ref samples, value, "anti-aliasing "); }
+        public static int globalTextureMipmapLimit { get => mipmapLimit; set => Setting.Change(ref mipmapLimit, value, "texture mipmap limit " + value); }
+        public static ShadowResolution shadowResolution { get => shadows; set => Setting.Change(ref shadows, value, "shadows " + value); }
+        public static int antiAliasing { get => samples; set => Setting.Change(ref samples, value, "anti-aliasing " + value); }
     }
 
     public static class AudioListener
     {
         static float level = 1f;
 
-        public static float volume { get => level; set => Setting.Change(ref level, value, "volume "); }
+        public static float volume { get => level; set => Setting.Change(ref level, value, FormattableString.Invariant($"volume {value}")); }
     }
 
     static class Setting
     {
-        /// <summary>Keeps the value, and prints the line with it when it differs from the one kept.</summary>
+        /// <summary>Keeps the value, and prints the line when it differs from the one kept.</summary>
         internal static void Change<T>(ref T kept, T value, string line)
         {
             if (!EqualityComparer<T>.Default.Equals(kept, value))
-                Engine.Print(line + FormattableString.Invariant($"{value}"));
+                Engine.Print(line);
             kept = value;
         }
     }

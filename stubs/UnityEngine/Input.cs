@@ -46,26 +46,12 @@ namespace UnityEngine
         static bool shown = true;
         static CursorLockMode mode;
 
-        public static bool visible
-        {
-            get => shown;
-            set
-            {
-                if (shown != value)
-                    Engine.Print(value ? "cursor shown" : "cursor hidden");
-                shown = value;
-            }
-        }
+        public static bool visible { get => shown; set => Setting.Change(ref shown, value, value ? "cursor shown" : "cursor hidden"); }
 
         public static CursorLockMode lockState
         {
             get => mode;
-            set
-            {
-                if (mode != value)
-                    Engine.Print(value == CursorLockMode.Locked ? "cursor locked" : "cursor free");
-                mode = value;
-            }
+            set => Setting.Change(ref mode, value, value == CursorLockMode.Locked ? "cursor locked" : "cursor free");
         }
     }
 }
