@@ -88,6 +88,7 @@ public class menupauzy : MonoBehaviour
     }
     public void powrot()
     {
+        etap = 1f;
         menu.SetActive(true);
         menu2.SetActive(false);
     }

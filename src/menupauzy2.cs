@@ -146,6 +146,7 @@ public class menupauzy2 : MonoBehaviour
     }
     public void powrot()
     {
+        etap = 1f;
         menu.SetActive(true);
         menu2.SetActive(false);
     }

@@ -127,6 +127,7 @@ public class menupauzy3 : MonoBehaviour
     }
     public void powrot()
     {
+        etap = 1f;
         menu.SetActive(true);
         menu2.SetActive(false);
     }

@@ -172,6 +172,8 @@ public class ustawienia : MonoBehaviour
             // With no file yet, the current control values become the first saved settings.
             zapisz();
         }
+        // The slider fires no change when its value stays, so the volume is applied here too.
+        ZmienGlosnosc();
     }
      private void zapisz()
     {
