@@ -163,9 +163,9 @@ public class RouletteGame : MonoBehaviour
     /// </summary>
     void Update()
     {
-        // While strzelaniewaraba.juz is set, the confirmation box is kept hidden and emptied every
-        // frame.
-        if(strzelaniewaraba.juz == true)
+        // While strzelaniewaraba.hasBeenShot is set, the confirmation box is kept hidden and emptied
+        // every frame.
+        if(strzelaniewaraba.hasBeenShot == true)
         {
             dialogdwa.SetActive(false);
             StopCoroutine("TypeText2");
@@ -553,11 +553,11 @@ public class RouletteGame : MonoBehaviour
 
     /// <summary>
     /// Button handler: aim at yourself. The confirmation text is typed only while
-    /// strzelaniewaraba.juz is false. The aiming itself happens either way.
+    /// strzelaniewaraba.hasBeenShot is false. The aiming itself happens either way.
     /// </summary>
     public void wsiebie()
     {
-        if(strzelaniewaraba.juz == false)
+        if(strzelaniewaraba.hasBeenShot == false)
         {
             dialogdwa.SetActive(true);
             dialog2txt.text = "Czy na pewno chcesz to zrobić? Pamietaj że ta decyzja może skończyć twój marny żywot.";
@@ -582,7 +582,7 @@ public class RouletteGame : MonoBehaviour
     public void wprzeciwnika()
     {
         istereg = true;
-        if (strzelaniewaraba.juz == false)
+        if (strzelaniewaraba.hasBeenShot == false)
         {
             dialogdwa.SetActive(true);
             dialog2txt.text = "Czy to napewno ten moment? Pamiętaj że jeżeli nie zabijesz go, to stracisz szanse na JACKOPOT.";
@@ -1027,14 +1027,14 @@ public class RouletteGame : MonoBehaviour
     }
 
     /// <summary>
-    /// While strzelaniewaraba.juz is true, the loop still runs to the end but skips the yield, so
-    /// it finishes in the same frame without adding text.
+    /// While strzelaniewaraba.hasBeenShot is true, the loop still runs to the end but skips the yield,
+    /// so it finishes in the same frame without adding text.
     /// </summary>
     IEnumerator TypeText2()
     {
         foreach (char letter in fullText)
         {
-            if (strzelaniewaraba.juz == false)
+            if (strzelaniewaraba.hasBeenShot == false)
             {
                 dialog2txt.text += letter;
                 dzwiek_gadania_araba.Play();

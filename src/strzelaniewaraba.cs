@@ -5,10 +5,10 @@ public class strzelaniewaraba : MonoBehaviour
     public AudioSource strzal;
     public GameObject arabb;
     public GameObject arab;
-    public static bool juz;
+    public static bool hasBeenShot;
     void Start()
     {
-        juz = false;       
+        hasBeenShot = false;       
     }
 
     /// <summary>
@@ -16,10 +16,10 @@ public class strzelaniewaraba : MonoBehaviour
     /// </summary>
     private void OnMouseUpAsButton()
     {
-        if(RouletteGame.istereg == true && juz == false)
+        if(RouletteGame.istereg == true && hasBeenShot == false)
         {
             arabb.GetComponent<Animator>().Play("upadek");
-            juz = true;
+            hasBeenShot = true;
             strzal.Play();
             arab.GetComponent<Animator>().Play("death");
         }
