@@ -614,12 +614,12 @@ public class RouletteGame : MonoBehaviour
         linaadrena.Stop();
         if(celowanie_w_siebie == true)
         {
-            ss();
+            strzal_w_siebie();
         }
         else
         {
             istereg = false;
-            sp();
+            strzal_w_przeciwnika();
         }
     }
 
@@ -657,7 +657,7 @@ public class RouletteGame : MonoBehaviour
     /// Self-shot. Only the loaded chamber kills. Any other chamber is a blank that pays out and
     /// counts toward the owed self-shots, both handled in ekran().
     /// </summary>
-    private void ss()
+    private void strzal_w_siebie()
     {
         if(naboj == naboj_wybrany)
         {
@@ -683,7 +683,7 @@ public class RouletteGame : MonoBehaviour
     /// Hostage shot. On the loaded chamber, the hostage dies and wystrzelono lets ekran() clear the
     /// remaining owed self-shots. On a blank, the chance of payout for this round is lost.
     /// </summary>
-    private void sp()
+    private void strzal_w_przeciwnika()
     {
         if(naboj == naboj_wybrany)
         {
