@@ -30,9 +30,9 @@ public class MainMenu : MonoBehaviour
     void Start()
     {
         Time.timeScale = 1f;
-        foreach (AudioSource launchsource in FindObjectsOfType<AudioSource>())
+        foreach (AudioSource audioSource in FindObjectsOfType<AudioSource>())
         {
-            launchsource.UnPause();
+            audioSource.UnPause();
         }
         wczytaj();
         kamera.GetComponent<Animator>().Play("menu1");

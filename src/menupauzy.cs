@@ -24,9 +24,9 @@ public class menupauzy : MonoBehaviour
             wcisniete = true;
             // Time is frozen and audio paused separately, because audio ignores timeScale.
             Time.timeScale = 0f;
-            foreach (AudioSource launchsource in FindObjectsOfType<AudioSource>())
+            foreach (AudioSource audioSource in FindObjectsOfType<AudioSource>())
             {
-                launchsource.Pause();
+                audioSource.Pause();
             }
             menu.SetActive(true);
             etap = 1f;
@@ -47,9 +47,9 @@ public class menupauzy : MonoBehaviour
                 menu.SetActive(false);
                 wcisniete = false;
                 Time.timeScale = 1f;
-                foreach (AudioSource launchsource2 in FindObjectsOfType<AudioSource>())
+                foreach (AudioSource audioSource in FindObjectsOfType<AudioSource>())
                 {
-                    launchsource2.UnPause();
+                    audioSource.UnPause();
                 }
             }
             
@@ -69,9 +69,9 @@ public class menupauzy : MonoBehaviour
         menu.SetActive(false);
         wcisniete = false;
         Time.timeScale = 1f;
-        foreach (AudioSource launchsource2 in FindObjectsOfType<AudioSource>())
+        foreach (AudioSource audioSource in FindObjectsOfType<AudioSource>())
         {
-            launchsource2.UnPause();
+            audioSource.UnPause();
         }
     }
     /// <summary>

@@ -49,9 +49,9 @@ public class menupauzy2 : MonoBehaviour
             wcisniete = true;
             // timeScale 0 does not stop audio, so every AudioSource is paused separately.
             Time.timeScale = 0f;
-            foreach (AudioSource launchsource in FindObjectsOfType<AudioSource>())
+            foreach (AudioSource audioSource in FindObjectsOfType<AudioSource>())
             {
-                launchsource.Pause();
+                audioSource.Pause();
             }
             menu.SetActive(true);
             etap = 1f;
@@ -87,9 +87,9 @@ public class menupauzy2 : MonoBehaviour
                 menu.SetActive(false);
                 wcisniete = false;
                 Time.timeScale = 1f;
-                foreach (AudioSource launchsource2 in FindObjectsOfType<AudioSource>())
+                foreach (AudioSource audioSource in FindObjectsOfType<AudioSource>())
                 {
-                    launchsource2.UnPause();
+                    audioSource.UnPause();
                 }
             }
             
@@ -124,9 +124,9 @@ public class menupauzy2 : MonoBehaviour
         menu.SetActive(false);
         wcisniete = false;
         Time.timeScale = 1f;
-        foreach (AudioSource launchsource2 in FindObjectsOfType<AudioSource>())
+        foreach (AudioSource audioSource in FindObjectsOfType<AudioSource>())
         {
-            launchsource2.UnPause();
+            audioSource.UnPause();
         }
     }
     /// <summary>

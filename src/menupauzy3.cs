@@ -42,9 +42,9 @@ public class menupauzy3 : MonoBehaviour
             wcisniete = true;
             // Audio ignores timeScale, so it is paused by hand.
             Time.timeScale = 0f;
-            foreach (AudioSource launchsource in FindObjectsOfType<AudioSource>())
+            foreach (AudioSource audioSource in FindObjectsOfType<AudioSource>())
             {
-                launchsource.Pause();
+                audioSource.Pause();
             }
             menu.SetActive(true);
             etap = 1f;
@@ -75,9 +75,9 @@ public class menupauzy3 : MonoBehaviour
                 menu.SetActive(false);
                 wcisniete = false;
                 Time.timeScale = 1f;
-                foreach (AudioSource launchsource2 in FindObjectsOfType<AudioSource>())
+                foreach (AudioSource audioSource in FindObjectsOfType<AudioSource>())
                 {
-                    launchsource2.UnPause();
+                    audioSource.UnPause();
                 }
             }
 
@@ -107,9 +107,9 @@ public class menupauzy3 : MonoBehaviour
         menu.SetActive(false);
         wcisniete = false;
         Time.timeScale = 1f;
-        foreach (AudioSource launchsource2 in FindObjectsOfType<AudioSource>())
+        foreach (AudioSource audioSource in FindObjectsOfType<AudioSource>())
         {
-            launchsource2.UnPause();
+            audioSource.UnPause();
         }
     }
     /// <summary>
