@@ -695,9 +695,7 @@ public class RouletteGame : MonoBehaviour
             przeciwnik.GetComponent<Animator>().Play("death");
             // The scaled vector gives a velocity of (0, 0, -28) to push the body back from the
             // chair.
-            Vector3 knockback = new Vector3(0f, 0f, -7f);
-            knockback *= 4;
-            collidere.GetComponent<Rigidbody>().velocity = knockback;
+            collidere.GetComponent<Rigidbody>().velocity = new Vector3(0f, 0f, -7f) * 4;
             // The 4 s delay, against 1 s for a blank, leaves time for the death animation.
             Invoke("ekran0",4);
             trafiono_w_przeciwnika = true;
