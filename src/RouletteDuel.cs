@@ -84,7 +84,7 @@ public class RouletteDuel : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        #region dialogtut4
+        #region dialog
 
         // The whole dialogue runs as a numbered state machine. czescdialogu picks the current
         // line, and stopthismadness makes each step's setup run only once, in the first frame
